@@ -20,7 +20,7 @@ namespace libMotoGP
 
         public DatosCircuito(string nombre, string path, string pathFoto, string fecha, string nombreCompleto, string año, string longitud, string numCurvas, string velocidad, string vueltaRapida, string vueltas, string hora)
         {
-            foto = new Bitmap(path + @"\imagenes\circuitos\" + pathFoto);
+            foto = new Bitmap(path + @"/imagenes/circuitos/" + pathFoto);
             this.nombre = nombre;
             this.fecha = fecha;
             this.nombreCompleto = nombreCompleto;

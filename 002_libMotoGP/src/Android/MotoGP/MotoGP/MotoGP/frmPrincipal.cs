@@ -19,7 +19,7 @@ namespace libMotoGP {
         private int estadoCircuito = 0; // 0: resultados 1: previa
 
         private bool actualizado = false;
-        private string path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+        private string path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
 
         private Bitmap backBuffer = null;
         private ImageAttributes transparent; // Para las imagenes con fondo transparente
@@ -185,44 +185,44 @@ namespace libMotoGP {
                 res = 1;
             }
 
-            fondo = new Bitmap(path + "\\imagenes\\fondo.png");
-            fondo2 = new Bitmap(path + "\\imagenes\\fondo2.png");
+            fondo = new Bitmap(path + "/imagenes/fondo.png");
+            fondo2 = new Bitmap(path + "/imagenes/fondo2.png");
             info = new Image[7];
-            barraSuperior = new Bitmap(path + "\\imagenes\\Barra.png");
-            info[0] = new Bitmap(path + "\\imagenes\\infos\\1Actualizar.png");
-            info[1] = new Bitmap(path + "\\imagenes\\infos\\2Clasificacion.png");
-            info[2] = new Bitmap(path + "\\imagenes\\infos\\3Resultados.png");
-            info[3] = new Bitmap(path + "\\imagenes\\infos\\4Circuitos.png");
-            info[4] = new Bitmap(path + "\\imagenes\\infos\\5Pilotos.png");
-            info[5] = new Bitmap(path + "\\imagenes\\infos\\6Equipos.png");
-            info[6] = new Bitmap(path + "\\imagenes\\infos\\7Salir.png");
-            logo = new Bitmap(path + "\\imagenes\\logo.png");
+            barraSuperior = new Bitmap(path + "/imagenes/Barra.png");
+            info[0] = new Bitmap(path + "/imagenes/infos/1Actualizar.png");
+            info[1] = new Bitmap(path + "/imagenes/infos/2Clasificacion.png");
+            info[2] = new Bitmap(path + "/imagenes/infos/3Resultados.png");
+            info[3] = new Bitmap(path + "/imagenes/infos/4Circuitos.png");
+            info[4] = new Bitmap(path + "/imagenes/infos/5Pilotos.png");
+            info[5] = new Bitmap(path + "/imagenes/infos/6Equipos.png");
+            info[6] = new Bitmap(path + "/imagenes/infos/7Salir.png");
+            logo = new Bitmap(path + "/imagenes/logo.png");
 
             banderas = new Image[17];
-            banderas[0] = new Bitmap(path + "\\imagenes\\idiomas\\ingles.png");
-            banderas[1] = new Bitmap(path + "\\imagenes\\idiomas\\espanol.png");
-            banderas[2] = new Bitmap(path + "\\imagenes\\idiomas\\frances.png");
-            banderas[3] = new Bitmap(path + "\\imagenes\\idiomas\\italiano.png");
-            banderas[4] = new Bitmap(path + "\\imagenes\\idiomas\\aleman.png");
-            banderas[5] = new Bitmap(path + "\\imagenes\\idiomas\\croata.png");
-            banderas[6] = new Bitmap(path + "\\imagenes\\idiomas\\turco.png");
-            banderas[7] = new Bitmap(path + "\\imagenes\\idiomas\\ruso.png");
-            banderas[8] = new Bitmap(path + "\\imagenes\\idiomas\\neerlandes.png");
-            banderas[9] = new Bitmap(path + "\\imagenes\\idiomas\\portugues.png");
-            banderas[10] = new Bitmap(path + "\\imagenes\\idiomas\\hungaro.png");
-            banderas[11] = new Bitmap(path + "\\imagenes\\idiomas\\brasileno.png");
-            banderas[12] = new Bitmap(path + "\\imagenes\\idiomas\\polaco.png");
-            banderas[13] = new Bitmap(path + "\\imagenes\\idiomas\\checo.png");
-            banderas[14] = new Bitmap(path + "\\imagenes\\idiomas\\griego.png");
-            banderas[15] = new Bitmap(path + "\\imagenes\\idiomas\\serbio.png");
-            banderas[16] = new Bitmap(path + "\\imagenes\\idiomas\\gallego.png");
+            banderas[0] = new Bitmap(path + "/imagenes/idiomas/ingles.png");
+            banderas[1] = new Bitmap(path + "/imagenes/idiomas/espanol.png");
+            banderas[2] = new Bitmap(path + "/imagenes/idiomas/frances.png");
+            banderas[3] = new Bitmap(path + "/imagenes/idiomas/italiano.png");
+            banderas[4] = new Bitmap(path + "/imagenes/idiomas/aleman.png");
+            banderas[5] = new Bitmap(path + "/imagenes/idiomas/croata.png");
+            banderas[6] = new Bitmap(path + "/imagenes/idiomas/turco.png");
+            banderas[7] = new Bitmap(path + "/imagenes/idiomas/ruso.png");
+            banderas[8] = new Bitmap(path + "/imagenes/idiomas/neerlandes.png");
+            banderas[9] = new Bitmap(path + "/imagenes/idiomas/portugues.png");
+            banderas[10] = new Bitmap(path + "/imagenes/idiomas/hungaro.png");
+            banderas[11] = new Bitmap(path + "/imagenes/idiomas/brasileno.png");
+            banderas[12] = new Bitmap(path + "/imagenes/idiomas/polaco.png");
+            banderas[13] = new Bitmap(path + "/imagenes/idiomas/checo.png");
+            banderas[14] = new Bitmap(path + "/imagenes/idiomas/griego.png");
+            banderas[15] = new Bitmap(path + "/imagenes/idiomas/serbio.png");
+            banderas[16] = new Bitmap(path + "/imagenes/idiomas/gallego.png");
 
             amarillo = Global.ColorAmarillo;
 
             brocha = new SolidBrush(amarillo);
-            infoArriba = new Bitmap(path + "\\imagenes\\infos\\Arriba.png");
+            infoArriba = new Bitmap(path + "/imagenes/infos/Arriba.png");
 
-            arribajo = new Bitmap(path + "\\imagenes\\arribajo.png");
+            arribajo = new Bitmap(path + "/imagenes/arribajo.png");
 
             idiomas = new string[17];
 
@@ -256,8 +256,8 @@ namespace libMotoGP {
             int botonPeque = 30;
             int hf =37;
 
-            vueltas = new Bitmap(path + "\\imagenes\\Vueltas.png");
-            lluvia = new Bitmap(path + "\\imagenes\\lluvia.png");
+            vueltas = new Bitmap(path + "/imagenes/Vueltas.png");
+            lluvia = new Bitmap(path + "/imagenes/lluvia.png");
 
 
 
@@ -465,8 +465,8 @@ namespace libMotoGP {
 
 
 
-            yo = new Bitmap(path + "\\imagenes\\nosotros\\valrinor.png");
-            chin = new Bitmap(path + "\\imagenes\\nosotros\\torlarex.png");
+            yo = new Bitmap(path + "/imagenes/nosotros/valrinor.png");
+            chin = new Bitmap(path + "/imagenes/nosotros/torlarex.png");
 
             donar = new Boton(
                             "Donar",
@@ -536,7 +536,7 @@ namespace libMotoGP {
 
         public void cargarDatos() {
             datosDS = new DataSet("Datos");
-            datosDS.ReadXml(path + "\\DatosCircuitos10.xml");
+            datosDS.ReadXml(path + "/DatosCircuitos10.xml");
             numeroDatos = datosDS.Tables["Circuito"].Rows.Count;
             datos = new DatosCircuito[numeroDatos];
             int idi = int.Parse(datosDS.Tables["Idioma"].Rows[0]["numero"].ToString());
@@ -613,7 +613,7 @@ namespace libMotoGP {
             }
 
             equiposDS = new DataSet("Equipos");
-            equiposDS.ReadXml(path + "\\Equipos10.xml");
+            equiposDS.ReadXml(path + "/Equipos10.xml");
             numeroEquipos = equiposDS.Tables["Equipo"].Rows.Count;
             equipos = new Equipo[numeroEquipos];
             for (int i = 0; i < numeroEquipos; i++) {
@@ -627,7 +627,7 @@ namespace libMotoGP {
             }
 
             pilotosDS = new DataSet("Pilotos");
-            pilotosDS.ReadXml(path + "\\Pilotos10.xml");
+            pilotosDS.ReadXml(path + "/Pilotos10.xml");
             numeroPilotos = pilotosDS.Tables["Piloto"].Rows.Count;
             pilotos = new Piloto[numeroPilotos];
             for (int i = 0; i < numeroPilotos; i++) {
@@ -645,7 +645,7 @@ namespace libMotoGP {
             }
 
             circuitosDS = new DataSet("Circuitos");
-            circuitosDS.ReadXml(path + "\\CircuitosGP10.xml");
+            circuitosDS.ReadXml(path + "/CircuitosGP10.xml");
             numeroCircuitos = circuitosDS.Tables["Circuito"].Rows.Count;
             circuitos = new Circuito[numeroCircuitos];
             corridos = Int32.Parse(circuitosDS.Tables["Jornada"].Rows[0]["numero"].ToString());
@@ -684,7 +684,7 @@ namespace libMotoGP {
             }
 
             sesionesDS = new DataSet("Sesiones");
-            sesionesDS.ReadXml(path + "\\SesionesGP10.xml");
+            sesionesDS.ReadXml(path + "/SesionesGP10.xml");
             numeroSesiones = sesionesDS.Tables["Circuito"].Rows.Count;
             sesiones = new Sesion[numeroSesiones];
             for (int i = 0; i < numeroSesiones; i++) {
@@ -3007,15 +3007,15 @@ namespace libMotoGP {
 
         private void guardarConfig() {
             datosDS.Tables["Idioma"].Rows[0]["numero"] = indiceIdioma;
-            datosDS.WriteXml(path + "\\DatosCircuitos10.xml");
+            datosDS.WriteXml(path + "/DatosCircuitos10.xml");
         }
 
         private void actualizar() {
-            actualizado = download(@"http://updates.example/CircuitosGP10.xml", path + "\\CircuitosGP10.tmp");
-            actualizado = download(@"http://updates.example/SesionesGP10.xml", path + "\\SesionesGP10.tmp") && actualizado;
+            actualizado = download(@"http://updates.example/CircuitosGP10.xml", path + "/CircuitosGP10.tmp");
+            actualizado = download(@"http://updates.example/SesionesGP10.xml", path + "/SesionesGP10.tmp") && actualizado;
             if (actualizado) {
-                System.IO.File.Copy(path + "\\CircuitosGP10.tmp", path + "\\CircuitosGP10.xml", true);
-                System.IO.File.Copy(path + "\\SesionesGP10.tmp", path + "\\SesionesGP10.xml", true);
+                System.IO.File.Copy(path + "/CircuitosGP10.tmp", path + "/CircuitosGP10.xml", true);
+                System.IO.File.Copy(path + "/SesionesGP10.tmp", path + "/SesionesGP10.xml", true);
                 estado = 0;
                 timerCarga = new System.Threading.Timer(new TimerCallback(onTimerCarga), this, 0, -1);
             }

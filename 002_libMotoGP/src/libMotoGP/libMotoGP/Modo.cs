@@ -1,0 +1,8 @@
+namespace libMotoGP
+{
+    public enum Modo
+    {
+        VGA,
+        administrador
+    }
+}
