@@ -3,19 +3,13 @@ using System.Drawing;
 
 namespace libMotoGP
 {
-    public class Equipo
+    public class Equipo : Palmares
     {
         private string nombre;
         private Image foto;
         private string moto;
         private string sede;
         private string jefe;
-        private int poles;
-        private int primeros;
-        private int segundos;
-        private int terceros;
-        private int retiradas;
-        private float puntos;
 
         public Equipo(string nombre, string path, string imagen, string moto, string sede, string jefe)
         {
@@ -26,18 +20,6 @@ namespace libMotoGP
             this.jefe = jefe;
         }
 
-        public void pole() { poles++; }
-
-        public void primero() { primeros++; }
-
-        public void segundo() { segundos++; }
-
-        public void tercero() { terceros++; }
-
-        public void retirado() { retiradas++; }
-
-        public void sumPuntos(float puntos) { this.puntos += puntos; }
-
         public string getNombre() { return nombre; }
 
         public Image getImagen() { return foto; }
@@ -47,17 +29,5 @@ namespace libMotoGP
         public string getSede() { return sede; }
 
         public string getJefe() { return jefe; }
-
-        public int getPoles() { return poles; }
-
-        public int getPrimero() { return primeros; }
-
-        public int getSegundos() { return segundos; }
-
-        public int getTerceros() { return terceros; }
-
-        public int getRetiradas() { return retiradas; }
-
-        public float getPuntos() { return puntos; }
     }
 }

@@ -4,7 +4,7 @@ using System.Drawing;
 
 namespace libMotoGP
 {
-    public class Piloto
+    public class Piloto : Palmares
     {
         private string nombre;
         private Image foto;
@@ -15,12 +15,6 @@ namespace libMotoGP
         private string debut;
         private string equipoDebut;
         private string equipoActual;
-        private int poles;
-        private int primeros;
-        private int segundos;
-        private int terceros;
-        private int retiradas;
-        private float puntos;
         private int[] posiciones = new int[0];
 
         public Piloto(string nombre, string path, string imagen, string pais, string nacimiento, string peso, string altura, string debut, string equipoDebut, string equipoActual)
@@ -36,20 +30,10 @@ namespace libMotoGP
             this.equipoActual = equipoActual;
         }
 
-        public void pole() { poles++; }
-
-        public void primero() { primeros++; }
-
-        public void segundo() { segundos++; }
-
-        public void tercero() { terceros++; }
-
-        public void retirado() { retiradas++; }
-
         // Suma los puntos de una carrera y cuenta un resultado más en esa posición (0 es el primero)
         public void sumPuntos(float puntos, int posicion)
         {
-            this.puntos += puntos;
+            sumPuntos(puntos);
             if (posicion >= posiciones.Length)
             {
                 Array.Resize(ref posiciones, posicion + 1);
@@ -74,18 +58,6 @@ namespace libMotoGP
         public string getEquipoDebut() { return equipoDebut; }
 
         public string getEquipoActual() { return equipoActual; }
-
-        public int getPoles() { return poles; }
-
-        public int getPrimero() { return primeros; }
-
-        public int getSegundos() { return segundos; }
-
-        public int getTerceros() { return terceros; }
-
-        public int getRetiradas() { return retiradas; }
-
-        public float getPuntos() { return puntos; }
 
         public int[] getPosiciones() { return posiciones; }
     }
