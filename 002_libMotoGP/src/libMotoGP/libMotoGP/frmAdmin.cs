@@ -54,21 +54,6 @@ namespace libMotoGP
             cmbCircuito.SelectedIndex = Math.Min(corridos, circuitos.Length - 1);
         }
 
-        private static decimal leerNumero(object valor, decimal defecto)
-        {
-            decimal n;
-            if (decimal.TryParse(valor.ToString(), NumberStyles.Number, CultureInfo.InvariantCulture, out n))
-            {
-                return n;
-            }
-            return defecto;
-        }
-
-        private static void seleccionar(ComboBox cmb, string nombre)
-        {
-            cmb.SelectedIndex = Math.Max(0, cmb.Items.IndexOf(nombre));
-        }
-
         // Muestra la carrera y la clasificación de la jornada elegida
         private void cargarJornada()
         {
@@ -76,13 +61,13 @@ namespace libMotoGP
             DataRow sesion = sesionesDS.Tables["Circuito"].Rows[indiceCircuito];
             for (int i = 0; i < numCorredores; i++)
             {
-                seleccionar(cmbCarrera[i], carrera["posicion" + (i + 1)].ToString());
-                seleccionar(cmbSesion[i], sesion["posicion" + (i + 1)].ToString());
+                cmbCarrera[i].SelectedIndex = cmbCarrera[i].Items.IndexOf(carrera["posicion" + (i + 1)].ToString());
+                cmbSesion[i].SelectedIndex = cmbSesion[i].Items.IndexOf(sesion["posicion" + (i + 1)].ToString());
                 txtTiempo[i].Text = sesion["tiempo" + (i + 1)].ToString();
             }
-            numRetirados.Value = leerNumero(carrera["retirados"], 0);
-            numPorcentage.Value = leerNumero(carrera["porcentage"], 100);
-            numLluvia.Value = leerNumero(carrera["lluvia"], 0);
+            numRetirados.Value = decimal.Parse(carrera["retirados"].ToString(), CultureInfo.InvariantCulture);
+            numPorcentage.Value = decimal.Parse(carrera["porcentage"].ToString(), CultureInfo.InvariantCulture);
+            numLluvia.Value = decimal.Parse(carrera["lluvia"].ToString(), CultureInfo.InvariantCulture);
         }
 
         // Pasa lo introducido a las filas de la jornada elegida
@@ -142,17 +127,23 @@ namespace libMotoGP
             return n;
         }
 
+        private ComboBox desplegable(string nombre, int x, int y, int ancho)
+        {
+            ComboBox c = new ComboBox();
+            c.Name = nombre;
+            c.DropDownStyle = ComboBoxStyle.DropDownList;
+            c.Location = new Point(x, y);
+            c.Size = new Size(ancho, 24);
+            Controls.Add(c);
+            return c;
+        }
+
         private void InitializeComponent()
         {
             this.SuspendLayout();
             etiqueta("Circuito:", 5, 5, 70);
-            this.cmbCircuito = new ComboBox();
-            this.cmbCircuito.Name = "cmbCircuito";
-            this.cmbCircuito.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.cmbCircuito.Location = new Point(75, 5);
-            this.cmbCircuito.Size = new Size(190, 24);
+            this.cmbCircuito = desplegable("cmbCircuito", 75, 5, 190);
             this.cmbCircuito.SelectedIndexChanged += new EventHandler(this.cmbCircuito_SelectedIndexChanged);
-            this.Controls.Add(this.cmbCircuito);
             etiqueta("Jornada:", 280, 5, 70);
             this.numJornada = numero("numJornada", 350, 5, 99);
 
@@ -173,18 +164,8 @@ namespace libMotoGP
             {
                 int y = 90 + i * 27;
                 etiqueta((i + 1) + "º", 5, y, 30);
-                this.cmbCarrera[i] = new ComboBox();
-                this.cmbCarrera[i].Name = "carrera" + (i + 1);
-                this.cmbCarrera[i].DropDownStyle = ComboBoxStyle.DropDownList;
-                this.cmbCarrera[i].Location = new Point(35, y);
-                this.cmbCarrera[i].Size = new Size(150, 24);
-                this.Controls.Add(this.cmbCarrera[i]);
-                this.cmbSesion[i] = new ComboBox();
-                this.cmbSesion[i].Name = "sesion" + (i + 1);
-                this.cmbSesion[i].DropDownStyle = ComboBoxStyle.DropDownList;
-                this.cmbSesion[i].Location = new Point(190, y);
-                this.cmbSesion[i].Size = new Size(150, 24);
-                this.Controls.Add(this.cmbSesion[i]);
+                this.cmbCarrera[i] = desplegable("carrera" + (i + 1), 35, y, 150);
+                this.cmbSesion[i] = desplegable("sesion" + (i + 1), 190, y, 150);
                 this.txtTiempo[i] = new TextBox();
                 this.txtTiempo[i].Name = "tiempo" + (i + 1);
                 this.txtTiempo[i].Location = new Point(345, y);
