@@ -19,8 +19,8 @@ namespace MotoGPTests
         private System.Collections.Generic.List<Form> cerrados = new System.Collections.Generic.List<Form>();
         private System.Threading.Timer vigilante;
 
-        // Sin el contexto de WinForms en el hilo de las pruebas: bajo Mono, una descarga hecha desde ese hilo deja a veces su
-        // continuación en ese contexto, que el hilo bloqueado no atiende, y espera hasta el tiempo límite de 100 s
+        // Sin el contexto de WinForms en el hilo de las pruebas, como en Program.cs: bajo Mono, una descarga hecha desde ese hilo
+        // deja a veces su continuación en ese contexto, que el hilo bloqueado no atiende, y espera hasta el tiempo límite de 100 s
         static Pantalla()
         {
             WindowsFormsSynchronizationContext.AutoInstall = false;

@@ -12,6 +12,7 @@ namespace Administrador
         [MTAThread]
         static void Main()
         {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             Application.Run(new frmPrincipal(Modo.administrador));
         }
     }

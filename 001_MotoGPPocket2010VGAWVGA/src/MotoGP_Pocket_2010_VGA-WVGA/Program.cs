@@ -12,6 +12,7 @@ namespace MotoGP_Pocket_2010_VGA_WVGA
         [MTAThread]
         static void Main()
         {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             Application.Run(new frmPrincipal(Modo.VGA));
         }
     }
