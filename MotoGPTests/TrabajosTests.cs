@@ -1,4 +1,8 @@
+using System;
+using System.Data;
 using System.Drawing;
+using System.IO;
+using System.Reflection;
 using libMotoGP;
 using Xunit;
 
@@ -16,6 +20,35 @@ namespace MotoGPTests
             p.Tocar(450, 30);
             Assert.Equal(1, p.Estado);
             return p;
+        }
+
+        // Como Principal, sobre los datos entregados con un valor de CircuitosGP10.xml cambiado
+        private static Pantalla PrincipalCon(string tabla, int fila, string columna, string valor)
+        {
+            Pantalla.ReponerDatos();
+            string xml = Path.Combine(Pantalla.Carpeta, "CircuitosGP10.xml");
+            DataSet ds = new DataSet();
+            ds.ReadXml(xml);
+            ds.Tables[tabla].Rows[fila][columna] = valor;
+            ds.WriteXml(xml);
+            Pantalla p = new Pantalla(Modo.VGA, false);
+            p.Tocar(450, 30);
+            return p;
+        }
+
+        // Pinta la pantalla principal con la próxima carrera a tantos días y devuelve los píxeles de la cifra de los días
+        private static Color[] DiasPintados(Pantalla p, int dias)
+        {
+            typeof(frmPrincipal).GetField("proximaCarrera", BindingFlags.NonPublic | BindingFlags.Instance)
+                .SetValue(p.Form, DateTime.Now.AddDays(dias).AddHours(5).AddSeconds(30));
+            p.Pintar();
+            Bitmap b = (Bitmap)p.Campo("backBuffer");
+            Color[] pixeles = new Color[140 * 60];
+            for (int i = 0; i < pixeles.Length; i++)
+            {
+                pixeles[i] = b.GetPixel(i % 140, 200 + i / 140);
+            }
+            return pixeles;
         }
 
         [Fact]
@@ -56,6 +89,17 @@ namespace MotoGPTests
                 DatosCircuito[] datos = (DatosCircuito[])p.Campo("datos");
                 Assert.Equal(17, (int)p.Campo("corridos") + (int)p.Campo("offsetProximaCarrera"));
                 Assert.Equal("Valencia", datos[17].getNombre());
+                p.Pintar();
+                // A más de un mes, los días no dan la vuelta con el mes: 40 días no se pintan como 9
+                Assert.NotEqual(DiasPintados(p, 9), DiasPintados(p, 40));
+            }
+            // Con todas las carreras corridas, la pantalla principal y la ficha del circuito se pintan
+            using (Pantalla p = PrincipalCon("Jornada", 0, "numero", "18"))
+            {
+                Assert.Equal(1, p.Estado);
+                p.Pintar();
+                p.Tocar(240, Abajo);
+                Assert.Equal(5, p.Estado);
                 p.Pintar();
             }
         }
@@ -147,6 +191,13 @@ namespace MotoGPTests
                 Assert.Equal(new float[] { 1, 1, 1, 1, 0, 61 }, new float[] { rossi.getPoles(), rossi.getPrimero(), rossi.getSegundos(), rossi.getTerceros(), rossi.getRetiradas(), rossi.getPuntos() });
                 Equipo yamaha = ((Equipo[])p.Campo("equipos"))[0];
                 Assert.Equal(new float[] { 1, 3, 2, 1, 0, 131 }, new float[] { yamaha.getPoles(), yamaha.getPrimero(), yamaha.getSegundos(), yamaha.getTerceros(), yamaha.getRetiradas(), yamaha.getPuntos() });
+            }
+            // Un retirado en los puntos (Aoyama, 15º en Qatar) no da puntos ni a su equipo
+            using (Pantalla p = PrincipalCon("Circuito", 0, "retirados", "3"))
+            {
+                Piloto aoyama = ((Piloto[])p.Campo("pilotos"))[16];
+                Equipo interwetten = ((Equipo[])p.Campo("equipos"))[9];
+                Assert.Equal(aoyama.getPuntos(), interwetten.getPuntos());
             }
         }
 

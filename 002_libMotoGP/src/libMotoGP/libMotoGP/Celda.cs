@@ -39,7 +39,12 @@ namespace libMotoGP
             g.DrawString(textoD, f, sb, r, sf);
             sf.Alignment = StringAlignment.Center;
             g.DrawString(textoC, f, sb, r, sf);
-            g.DrawLine(new Pen(Color.DimGray), rectangulo.Left, rectangulo.Bottom - 1, rectangulo.Right, rectangulo.Bottom - 1);
+            Pen p = new Pen(Color.DimGray);
+            g.DrawLine(p, rectangulo.Left, rectangulo.Bottom - 1, rectangulo.Right, rectangulo.Bottom - 1);
+            p.Dispose();
+            sf.Dispose();
+            sb.Dispose();
+            f.Dispose();
         }
     }
 }

@@ -36,8 +36,14 @@ namespace libMotoGP
             Font f = new Font(FontFamily.GenericSansSerif, 10, FontStyle.Bold);
             StringFormat sf = new StringFormat();
             sf.LineAlignment = StringAlignment.Center;
-            g.DrawString(textoI, f, new SolidBrush(color), new RectangleF(x, rectangulo.Y, rectangulo.Right - x, rectangulo.Height), sf);
-            g.DrawLine(new Pen(Color.DimGray), rectangulo.Left, rectangulo.Bottom - 1, rectangulo.Right, rectangulo.Bottom - 1);
+            SolidBrush sb = new SolidBrush(color);
+            g.DrawString(textoI, f, sb, new RectangleF(x, rectangulo.Y, rectangulo.Right - x, rectangulo.Height), sf);
+            Pen p = new Pen(Color.DimGray);
+            g.DrawLine(p, rectangulo.Left, rectangulo.Bottom - 1, rectangulo.Right, rectangulo.Bottom - 1);
+            p.Dispose();
+            sb.Dispose();
+            sf.Dispose();
+            f.Dispose();
         }
     }
 }

@@ -653,7 +653,7 @@ namespace libMotoGP {
                 indiceResultados = corridos - 1;
             }
 
-            indiceCircuito = corridos;
+            indiceCircuito = Math.Min(corridos, numeroCircuitos - 1);
 
             for (int i = 0; i < numeroCircuitos; i++) {
                 string[] posiciones = new string[numCorredores];
@@ -752,6 +752,10 @@ namespace libMotoGP {
 
         private void calcularProximaCarrera() {
             TimeZone curTimeZone = TimeZone.CurrentTimeZone;
+            if (corridos >= datos.Length) {
+                proximaCarrera = DateTime.MinValue;
+                return;
+            }
             String fecha = datos[corridos].getFecha();
             proximaCarrera = new DateTime(2010, int.Parse(fecha.Substring(3, 2)), int.Parse(fecha.Substring(0, 2)), int.Parse(datos[corridos].getHora()), 0, 0);
             proximaCarrera = curTimeZone.ToLocalTime(proximaCarrera);
@@ -805,7 +809,7 @@ namespace libMotoGP {
                                     break;
                             }
                             string e = pilotos[c].getEquipoActual();
-                            if (b < puntuacion.Length) {
+                            if (b < puntuacion.Length && (b < (numCorredores - circuitos[a].getRetirados()))) {
                                 for (int v = 0; v < equipos.Length; v++) {
                                     if (equipos[v].getNombre() == e) {
                                         equipos[v].sumPuntos(puntuacion[b] * ponder);
@@ -1009,7 +1013,7 @@ namespace libMotoGP {
 
                 fp = new Font(FontFamily.GenericSansSerif, 12, FontStyle.Bold);
 
-                String d = (ts.Day - 1).ToString();
+                String d = (ts.Ticks / TimeSpan.TicksPerDay).ToString();
                 if (d.Length == 1) {
                     d = "0" + d;
                 }
@@ -1222,8 +1226,7 @@ namespace libMotoGP {
                         }
                         if ((posResultados + i + 1) > (numCorredores - circuitos[indiceResultados].getRetirados())) {
                             celdas[i].setTextColor(Global.ColorRetirado);
-                            if ((posResultados + i + 1) > puntuacion.Length)
-                                celdas[i].setTextoD("Ret");
+                            celdas[i].setTextoD("Ret");
                         }
                     }
                     break;
@@ -3090,16 +3093,18 @@ namespace libMotoGP {
         private bool download(string url, string path) {
             Cursor.Current = Cursors.WaitCursor;
             Cursor.Show();
+            WebResponse Response = null;
+            FileStream fs = null;
             try {
                 HttpWebRequest WebRequestObject = (HttpWebRequest)WebRequest.Create(url);
                 WebRequestObject.KeepAlive = false;
-                WebResponse Response = WebRequestObject.GetResponse();
+                Response = WebRequestObject.GetResponse();
                 Stream WebStream = Response.GetResponseStream();
 
                 // Create Reader Object
                 BinaryReader Reader = new BinaryReader(WebStream);
                 // Create File to save data locallt
-                FileStream fs = File.Open(
+                fs = File.Open(
                 path,
                 FileMode.Create);
                 BinaryWriter Writer = new BinaryWriter(fs);
@@ -3123,6 +3128,8 @@ namespace libMotoGP {
                 Cursor.Hide();
                 return true;
             } catch {
+                if (fs != null) fs.Close();
+                if (Response != null) Response.Close();
                 MessageBox.Show(idioma.errorActualizar);
                 Cursor.Current = Cursors.Default;
                 Cursor.Hide();
