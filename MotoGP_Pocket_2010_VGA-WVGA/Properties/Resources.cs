@@ -13,13 +13,11 @@ namespace MotoGP_Pocket_2010_VGA_WVGA.Properties
 		{
 			get
 			{
-				bool flag = global::MotoGP_Pocket_2010_VGA_WVGA.Properties.Resources.resMgr == null;
-				if (flag)
+				if (resMgr == null)
 				{
-					global::System.Resources.ResourceManager resourceManager = new global::System.Resources.ResourceManager("MotoGP_Pocket_2010_VGA_WVGA.Properties.Resources", typeof(global::MotoGP_Pocket_2010_VGA_WVGA.Properties.Resources).Assembly);
-					global::MotoGP_Pocket_2010_VGA_WVGA.Properties.Resources.resMgr = resourceManager;
+					resMgr = new global::System.Resources.ResourceManager("MotoGP_Pocket_2010_VGA_WVGA.Properties.Resources", typeof(Resources).Assembly);
 				}
-				return global::MotoGP_Pocket_2010_VGA_WVGA.Properties.Resources.resMgr;
+				return resMgr;
 			}
 		}
 
@@ -28,11 +26,11 @@ namespace MotoGP_Pocket_2010_VGA_WVGA.Properties
 		{
 			get
 			{
-				return global::MotoGP_Pocket_2010_VGA_WVGA.Properties.Resources.resCulture;
+				return resCulture;
 			}
 			set
 			{
-				global::MotoGP_Pocket_2010_VGA_WVGA.Properties.Resources.resCulture = value;
+				resCulture = value;
 			}
 		}
 
