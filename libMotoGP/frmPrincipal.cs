@@ -247,7 +247,7 @@ namespace libMotoGP {
             crearBotones();
             crearCeldas();
             timerPrincipal.Enabled = true;
-            timerCarga = new System.Threading.Timer(new TimerCallback(onTimerCarga), this, 0, -1);
+            timerCarga = new System.Threading.Timer(new TimerCallback(onTimerCarga), this, 0, Timeout.Infinite);
         }
 
         public void crearBotones() {
@@ -530,8 +530,7 @@ namespace libMotoGP {
         }
 
         private void onTimerCarga(object o) {
-            frmPrincipal n = (frmPrincipal)o;
-            n.cargarDatos();
+            cargarDatos();
         }
 
         public void cargarDatos() {
@@ -674,13 +673,11 @@ namespace libMotoGP {
                 posiciones[14] = circuitosDS.Tables["Circuito"].Rows[i]["posicion15"].ToString();
                 posiciones[15] = circuitosDS.Tables["Circuito"].Rows[i]["posicion16"].ToString();
                 posiciones[16] = circuitosDS.Tables["Circuito"].Rows[i]["posicion17"].ToString();
-                int ret = Int32.Parse(circuitosDS.Tables["Circuito"].Rows[i]["retirados"].ToString());
-                string lll = circuitosDS.Tables["Circuito"].Rows[i]["lluvia"].ToString();
                 circuitos[i] = new Circuito(circuitosDS.Tables["Circuito"].Rows[i]["nombre"].ToString(),
                                              posiciones,
                                              circuitosDS.Tables["Circuito"].Rows[i]["porcentage"].ToString(),
-                                             ret,
-                                             lll);
+                                             Int32.Parse(circuitosDS.Tables["Circuito"].Rows[i]["retirados"].ToString()),
+                                             circuitosDS.Tables["Circuito"].Rows[i]["lluvia"].ToString());
             }
 
             sesionesDS = new DataSet("Sesiones");
@@ -2200,7 +2197,7 @@ namespace libMotoGP {
                         if (botonArribaAdministrar.tocado(e.X, e.Y)) {
                             new frmAdmin(pilotos, circuitos, sesiones, circuitosDS, sesionesDS, path).ShowDialog();
                             estado = 0;
-                            timerCarga = new System.Threading.Timer(new TimerCallback(onTimerCarga), this, 0, -1);
+                            timerCarga = new System.Threading.Timer(new TimerCallback(onTimerCarga), this, 0, Timeout.Infinite);
                         }
                     }
                     if (pintarBajar) {
@@ -3020,7 +3017,7 @@ namespace libMotoGP {
                 System.IO.File.Copy(path + "/CircuitosGP10.tmp", path + "/CircuitosGP10.xml", true);
                 System.IO.File.Copy(path + "/SesionesGP10.tmp", path + "/SesionesGP10.xml", true);
                 estado = 0;
-                timerCarga = new System.Threading.Timer(new TimerCallback(onTimerCarga), this, 0, -1);
+                timerCarga = new System.Threading.Timer(new TimerCallback(onTimerCarga), this, 0, Timeout.Infinite);
             }
         }
 
