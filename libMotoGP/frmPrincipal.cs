@@ -251,10 +251,10 @@ namespace libMotoGP {
         }
 
         public void crearBotones() {
-            int higBoton = 34;
+            int botonBarra = 34;
             int botonGrande = 75;
             int botonPeque = 30;
-            int hf =37;
+            int botonMedio = 37;
 
             vueltas = new Bitmap(path + "/imagenes/Vueltas.png");
             lluvia = new Bitmap(path + "/imagenes/lluvia.png");
@@ -268,63 +268,63 @@ namespace libMotoGP {
                             "Bactualizarp.png",
                             path,
                             0,
-                            (altoPantalla - higBoton) * res,
-                            (higBoton + 1) * res,
-                            higBoton * res);
+                            (altoPantalla - botonBarra) * res,
+                            (botonBarra + 1) * res,
+                            botonBarra * res);
             botones[1] = new Boton(
                             "Clasificacion",
                             "Bclasificacion.png",
                             "Bclasificacionp.png",
                             path,
-                            (higBoton + 1) * res,
-                            (altoPantalla - higBoton) * res,
-                            higBoton * res,
-                            higBoton * res);
+                            (botonBarra + 1) * res,
+                            (altoPantalla - botonBarra) * res,
+                            botonBarra * res,
+                            botonBarra * res);
             botones[2] = new Boton(
                             "Resultados",
                             "Bresultados.png",
                             "Bresultadosp.png",
                             path,
-                            (higBoton * 2 + 1) * res,
-                            (altoPantalla - higBoton) * res,
-                            higBoton * res,
-                            higBoton * res);
+                            (botonBarra * 2 + 1) * res,
+                            (altoPantalla - botonBarra) * res,
+                            botonBarra * res,
+                            botonBarra * res);
             botones[3] = new Boton(
                             "Circuitos",
                             "Bcircuitos.png",
                             "Bcircuitosp.png",
                             path,
-                            (higBoton * 3 + 1) * res,
-                            (altoPantalla - higBoton) * res,
-                            higBoton * res,
-                            higBoton * res);
+                            (botonBarra * 3 + 1) * res,
+                            (altoPantalla - botonBarra) * res,
+                            botonBarra * res,
+                            botonBarra * res);
             botones[4] = new Boton(
                             "Pilotos",
                             "Bpilotos.png",
                             "Bpilotosp.png",
                             path,
-                            (higBoton * 4 + 1) * res,
-                            (altoPantalla - higBoton) * res,
-                            higBoton * res,
-                            higBoton * res);
+                            (botonBarra * 4 + 1) * res,
+                            (altoPantalla - botonBarra) * res,
+                            botonBarra * res,
+                            botonBarra * res);
             botones[5] = new Boton(
                             "Equipos",
                             "Bequipos.png",
                             "Bequiposp.png",
                             path,
-                            (higBoton * 5 + 1) * res,
-                            (altoPantalla - higBoton) * res,
-                            higBoton * res,
-                            higBoton * res);
+                            (botonBarra * 5 + 1) * res,
+                            (altoPantalla - botonBarra) * res,
+                            botonBarra * res,
+                            botonBarra * res);
             botones[6] = new Boton(
                             "Salir",
                             "Bsalir.png",
                             "Bsalirp.png",
                             path,
-                            (higBoton * 6 + 1) * res,
-                            (altoPantalla - higBoton) * res,
-                            (higBoton + 1) * res,
-                            higBoton * res);
+                            (botonBarra * 6 + 1) * res,
+                            (altoPantalla - botonBarra) * res,
+                            (botonBarra + 1) * res,
+                            botonBarra * res);
 
 
             botonActualizar = new Boton(
@@ -424,10 +424,10 @@ namespace libMotoGP {
                             "Bsg.png",
                             "BsgP.png",
                             path,
-                            (anchoPantalla - hf) * res,
+                            (anchoPantalla - botonMedio) * res,
                             100 * res,
-                            hf * res,
-                            hf * res);
+                            botonMedio * res,
+                            botonMedio * res);
 
             //Botón medio Anterior
             botonMedioAnterior = new Boton(
@@ -437,8 +437,8 @@ namespace libMotoGP {
                             path,
                             0 * res,
                             100 * res,
-                            hf * res,
-                            hf * res);
+                            botonMedio * res,
+                            botonMedio * res);
 
 
             // Botón acerca de
@@ -474,7 +474,7 @@ namespace libMotoGP {
                             "DonarP.png",
                             path,
                             (anchoPantalla - 66 - 20) * res,
-                            (altoPantalla - 34 - 32 - 10) * res,
+                            (altoPantalla - botonBarra - 32 - 10) * res,
                             66 * res,
                             32 * res);
 
