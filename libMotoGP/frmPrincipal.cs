@@ -3148,35 +3148,35 @@ namespace libMotoGP {
         }
 
         private void InitializeComponent() {
-            System.ComponentModel.ComponentResourceManager resources = new global::System.ComponentModel.ComponentResourceManager(typeof(frmPrincipal));
-            this.timerPrincipal = new global::System.Windows.Forms.Timer();
-            this.timerAyuda = new global::System.Windows.Forms.Timer();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmPrincipal));
+            this.timerPrincipal = new System.Windows.Forms.Timer();
+            this.timerAyuda = new System.Windows.Forms.Timer();
             this.SuspendLayout();
             // 
             // timerPrincipal
             // 
-            this.timerPrincipal.Tick += new global::System.EventHandler(this.timerPrincipal_Tick);
+            this.timerPrincipal.Tick += new System.EventHandler(this.timerPrincipal_Tick);
             // 
             // timerAyuda
             // 
             this.timerAyuda.Interval = 1000;
-            this.timerAyuda.Tick += new global::System.EventHandler(this.timerAyuda_Tick);
+            this.timerAyuda.Tick += new System.EventHandler(this.timerAyuda_Tick);
             // 
             // frmPrincipal
             // 
-            this.AutoScaleDimensions = new global::System.Drawing.SizeF(192F, 192F);
-            this.AutoScaleMode = global::System.Windows.Forms.AutoScaleMode.Dpi;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(192F, 192F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.AutoScroll = true;
-            this.ClientSize = new global::System.Drawing.Size(480, 612);
-            this.Icon = ((global::System.Drawing.Icon)(resources.GetObject("$this.Icon")));
-            this.Location = new global::System.Drawing.Point(0, 0);
+            this.ClientSize = new System.Drawing.Size(480, 612);
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.Location = new System.Drawing.Point(0, 0);
             this.Name = "frmPrincipal";
             this.Text = "frmPrincipal";
-            this.WindowState = global::System.Windows.Forms.FormWindowState.Maximized;
-            this.MouseUp += new global::System.Windows.Forms.MouseEventHandler(this.frmPrincipal_MouseUp);
-            this.Paint += new global::System.Windows.Forms.PaintEventHandler(this.frmPrincipal_Paint);
-            this.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.frmPrincipal_MouseDown);
-            this.MouseMove += new global::System.Windows.Forms.MouseEventHandler(this.frmPrincipal_MouseMove);
+            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.frmPrincipal_MouseUp);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.frmPrincipal_Paint);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.frmPrincipal_MouseDown);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.frmPrincipal_MouseMove);
             this.ResumeLayout(false);
 
         }
